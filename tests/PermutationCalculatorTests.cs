@@ -21,6 +21,23 @@ namespace Tests
 
             Assert.Equal("adbcef", new string(items));
         }
+
+        [Fact]
+        public void ProgramPrintsOneEmptyOrderingForAnEmptyLine()
+        {
+            var program = typeof(OptimizedPermutationCalculator.OptimizedPermutationCalculator).Assembly.Location;
+            var start = new System.Diagnostics.ProcessStartInfo("dotnet", new[] { program })
+            {
+                RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
+            };
+            using var process = System.Diagnostics.Process.Start(start);
+            process.StandardInput.WriteLine();
+            process.StandardInput.Close();
+
+            // With its input redirected, the program's closing key wait throws after the output.
+            Assert.Equal("Number of items:1\n\n", process.StandardOutput.ReadToEnd());
+            process.WaitForExit();
+        }
     }
 
     public class PermutationCalculatorTests

@@ -13,9 +13,9 @@ namespace OptimizedPermutationCalculator
             OptimizedPermutationCalculator calc = new OptimizedPermutationCalculator();
             var result = calc.Calculate(seed.ToCharArray());
 
-            // The line must be non-empty, because seed.Length is the divisor here.
-            Console.WriteLine("Number of items:" + result.Length/seed.Length);
-            var itemSetLength = result.Length/itemsCnt;
+            // An empty line has one ordering, the empty one, though it takes no chars in result.
+            var itemSetLength = itemsCnt == 0 ? 1 : result.Length/itemsCnt;
+            Console.WriteLine("Number of items:" + itemSetLength);
             for (int i = 0; i < itemSetLength; i++)
             {
                 // Block i spans indexes i*itemsCnt up to (i+1)*itemsCnt-1.
