@@ -77,11 +77,9 @@ namespace PermutationCalculator2
         {
             var lastItemIndex = items.Length - 1;
             var lastItem = items[lastItemIndex];
-            var toindex = items.Length;
-            var from = startIndex + 1;
             // For "abcd" with startIndex 1, the result is "adbc". When startIndex is the last
             // index, nothing moves.
-            Array.Copy(items, startIndex, items, from, toindex - (startIndex + 1));
+            Array.Copy(items, startIndex, items, startIndex + 1, items.Length - (startIndex + 1));
             items[startIndex] = lastItem;
 
         }
