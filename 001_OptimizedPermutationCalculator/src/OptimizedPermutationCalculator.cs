@@ -56,8 +56,7 @@ namespace OptimizedPermutationCalculator
         public void RotateRight(char[] items, int startIndex, int lastIndex)
         {
             char tmp = items[lastIndex];
-            int realLast = lastIndex + 1;
-            System.Array.Copy(items, startIndex, items, startIndex + 1, realLast - (startIndex + 1));
+            System.Array.Copy(items, startIndex, items, startIndex + 1, lastIndex - startIndex);
             items[startIndex] = tmp;
         }
     }
