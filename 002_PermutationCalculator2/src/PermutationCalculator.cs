@@ -43,7 +43,7 @@ namespace PermutationCalculator2
                 for (int j = 0; j < nInner; j++)
                 {
                     var fromStartToIndex = totalLength - left;
-                    char[] arrayInsertAt = sequence[j];
+                    char[] row = sequence[j];
 
                     char[] outarr;
                     // Each existing row gives (totalLength - left) new rows. For 3 items, 1 row
@@ -52,15 +52,15 @@ namespace PermutationCalculator2
                     {
                         while (fromStartToIndex > 0)
                         {
-                            RotateRight(arrayInsertAt, left - 1);
+                            RotateRight(row, left - 1);
                             outarr = new char[totalLength];
-                            arrayInsertAt.CopyTo(outarr, 0);
+                            row.CopyTo(outarr, 0);
                             sequence[insertAt++] = outarr;
                             fromStartToIndex--;
                         }
                         // This is the final rotation of the suffix's full cycle, which brings row
                         // j back to its previous order.
-                        RotateRight(arrayInsertAt, left - 1);
+                        RotateRight(row, left - 1);
                     }
                 }
 
